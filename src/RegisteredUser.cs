@@ -1,0 +1,7 @@
+namespace EADFinalProjet.Models
+{
+    public partial class RegisteredUser
+    {
+        public string Email { get; set; }
+    }
+}
